@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class CharacterMovementStateMachine : CharacterMovementStateMachineBase
+{
+    /// <summary>
+    /// Adds nothing of its own; it only passes the owning view model and property name to the base.
+    /// </summary>
+    public CharacterMovementStateMachine(ViewModel vm, string propertyName) : base(vm, propertyName)
+    {
+    }
+}

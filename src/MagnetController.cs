@@ -1,0 +1,11 @@
+using strange.extensions.command.impl;
+
+/// <summary>
+/// Controller for the magnet view model; initialization does nothing.
+/// </summary>
+public class MagnetController : MagnetControllerBase
+{
+	public override void InitializeMagnet(MagnetViewModel magnet)
+	{
+	}
+}

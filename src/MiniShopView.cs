@@ -1,0 +1,7 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UniRx;
+
+public class MiniShopView : MiniShopViewViewBase
+{
+}

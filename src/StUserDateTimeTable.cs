@@ -1,0 +1,116 @@
+using UnityEngine;
+//===============================
+public class StUserDateTimeTable
+{
+	/// <summary>
+	/// Storage key for this table; changing it orphans progress already saved on the device.
+	/// </summary>
+	const string Key = "StUserDateTimeTable";
+	
+	private static StUserDateTimeTable _instance;
+	private static readonly object Lock = new object();
+	
+	StUserDateTime 				_data { get; set; }
+	
+	int 						_revision;
+	
+	private StUserDateTimeTable()
+	{
+	}
+	
+	public static StUserDateTime Data
+	{
+		get 
+		{ 
+			return Instance._data; 
+		}
+	}
+	
+	/// <summary>
+	/// Setting the revision also saves the whole table immediately.
+	/// </summary>
+	public int Revision
+	{
+		get { return _revision; }
+		set     { 
+			_revision = value;
+			Commit ();
+		}
+	}
+	
+	public static StUserDateTimeTable Instance
+	{
+		get
+		{
+			lock (Lock) 
+			{
+				if (_instance != null)
+				{
+					return _instance;
+				}
+				_instance = new StUserDateTimeTable();
+				if(_instance.Load())
+				{
+					return _instance;
+				}
+				else
+				{
+					_instance.Init();
+					// Safe inside the lock because _instance is already assigned, so Commit's
+					// Instance call returns early.
+					Commit();
+					return _instance;
+				}
+			}
+		}
+	}
+	
+	void Init()
+	{
+		_revision = 1;
+		
+		_data = new StUserDateTime();
+	}
+	
+	bool Load()
+	{
+		string content = StStorageLocal.get(Key);
+		if(string.IsNullOrEmpty(content))
+		{
+			return false;
+		}
+		JSONNode jsonObject = JSONNode.LoadFromBase64(content);
+		return Deserialize(jsonObject);
+	}
+
+	public static void Commit()
+	{
+		Instance._revision++;
+		string content = Instance.Serialize();
+		StStorageLocal.put(Key, content);
+	}
+	
+	string Serialize()
+	{
+		JSONClass jsonObject = new JSONClass();
+		jsonObject["Revision"].AsInt = _revision;
+		// Stored under "_data", the same name Deserialize reads back.
+		jsonObject["_data"] =  _data.Serialize();
+		return jsonObject.SaveToBase64();
+	}
+	
+	bool Deserialize(JSONNode node)
+	{
+		if(string.IsNullOrEmpty(node["Revision"].Value))
+		{
+			return false;
+		}
+		if(node["_data"] == null)
+		{
+			return false;
+		}
+		_revision		= node["Revision"].AsInt;
+		_data			= new StUserDateTime(node["_data"]);
+		return true;
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class WP8_Result {
+
+	protected bool _IsSucceeded = true;
+
+	public WP8_Result(bool IsResultSucceeded) {
+		_IsSucceeded = IsResultSucceeded;
+	}
+
+	public bool IsSucceeded {
+		get {
+			return _IsSucceeded;
+		}
+	}
+
+
+	/// <summary>
+	/// Always the inverse of IsSucceeded.
+	/// </summary>
+	public bool IsFailed {
+		get {
+			return !_IsSucceeded;
+		}
+	}
+}
