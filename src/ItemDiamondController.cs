@@ -15,6 +15,6 @@ public class ItemDiamondController : ItemDiamondControllerBase
 		base.Buy(itemShop);
 
 		var itemDiamond = (ItemDiamondViewModel)itemShop;
-        UM_InAppPurchaseManager.instance.Purchase(string.Format("stg.animerun2.diamond{0}", itemDiamond.NumDiamond));
+        UM_InAppPurchaseManager.instance.Purchase(string.Format("mivonex.animerun2.diamond{0}", itemDiamond.NumDiamond));
 	}
 }

@@ -12,7 +12,7 @@ public class ItemPetViewViewBase : ItemShopView
     [HideInInspector][UFGroup("View Model Properties")]
     public bool _Selected;
     [HideInInspector][UFToggleGroup("Selected")]
-    [HideInInspector][UFRequireInstanceMethod("SelectedChanged")]
+    [UFRequireInstanceMethod("SelectedChanged")]
     public bool _BindSelected = true;
     public ItemPetViewModel ItemPet
     {

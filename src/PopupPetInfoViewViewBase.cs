@@ -19,7 +19,7 @@ public class PopupPetInfoViewViewBase : PopupView
     [HideInInspector][UFRequireInstanceMethod("IdChanged")][UFToggleGroup("Id")]
     public bool _BindId = true;
     [HideInInspector][UFToggleGroup("Title")]
-    [HideInInspector][UFRequireInstanceMethod("TitleChanged")]
+    [UFRequireInstanceMethod("TitleChanged")]
     public bool _BindTitle = true;
     [HideInInspector][UFRequireInstanceMethod("OwnerChanged")][UFToggleGroup("Owner")]
     public bool _BindOwner = true;

@@ -27,7 +27,7 @@ public class PopupPetsViewViewBase : PopupView
     [HideInInspector][UFGroup("View Model Properties")]
     public int _CurPet;
     [HideInInspector][UFToggleGroup("ShowAllPet")]
-    [HideInInspector][UFRequireInstanceMethod("ShowAllPetChanged")]
+    [UFRequireInstanceMethod("ShowAllPetChanged")]
     public bool _BindShowAllPet = true;
     [HideInInspector][UFRequireInstanceMethod("NumPetChanged")][UFToggleGroup("NumPet")]
     public bool _BindNumPet = true;

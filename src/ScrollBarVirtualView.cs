@@ -42,7 +42,7 @@ public class ScrollBarVirtualView : ScrollBarVirtualViewViewBase
             _disposable.Dispose();
         }
         _ImageCaret.color = Color.white;
-        if (ScrollBarVirtual.Type == BarType.Vertical)
+        if (ScrollBarVirtual.Type == ScrollType.Vertical)
 		{
 			// Value 0 puts the caret at Max and 1 at Min on the vertical bar.
 			var y = ScrollBarVirtual.Max - _Scrollbar.value * _total;

@@ -114,7 +114,7 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
                 // The first tileset that claims a gid keeps it.
                 if (_dicSprite.ContainsKey(id))
                     continue;
-                _dicSprite.Add(id, item.image.source +"_"+ i);
+                _dicSprite.Add(id, name +"_"+ i);
                 var list = item.tile;
                 if (i < list.Count)
                 {

@@ -29,4 +29,22 @@ public static class TransformEx
         objects.ForEach(child => UnityEngine.Object.DestroyImmediate(child));
         return transform;
     }
+
+    public static float GetWidth(this RectTransform transform)
+    {
+        return transform.rect.width;
+    }
+
+    /// <summary>
+    /// Sets the size through sizeDelta, which is the size itself when the anchors meet at one point.
+    /// </summary>
+    public static void SetWidth(this RectTransform transform, float width)
+    {
+        transform.sizeDelta = new Vector2(width, transform.sizeDelta.y);
+    }
+
+    public static void SetHeight(this RectTransform transform, float height)
+    {
+        transform.sizeDelta = new Vector2(transform.sizeDelta.x, height);
+    }
 }

@@ -1,0 +1,7 @@
+public enum JumpIntention
+{
+    Idle,
+    Jump,
+    Slide,
+    StandUp
+}

@@ -1,0 +1,7 @@
+public enum MoveType
+{
+    None,
+    Slide,
+    Appear,
+    Zoom
+}

@@ -1,0 +1,6 @@
+public enum MovementIntention
+{
+    Stop,
+    Left,
+    Right
+}

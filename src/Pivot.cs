@@ -1,0 +1,6 @@
+public enum Pivot
+{
+    Left,
+    Center,
+    Right
+}

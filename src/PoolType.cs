@@ -1,0 +1,8 @@
+public enum PoolType
+{
+    TileMapBuilder,
+    TileObject,
+    RoleObject,
+    LandObject,
+    TarpObject
+}

@@ -1,0 +1,20 @@
+public enum PopupType
+{
+    None,
+    Alert,
+    Asking,
+    Characters,
+    Coins,
+    Diamonds,
+    EndGame,
+    Exit,
+    Hearts,
+    Loading,
+    PauseGame,
+    PetInfo,
+    Pets,
+    PlayOn,
+    Redeem,
+    Upgrade,
+    Vehicles
+}

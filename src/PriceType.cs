@@ -1,0 +1,7 @@
+public enum PriceType
+{
+    Coins,
+    Diamonds,
+    Ads,
+    Reedem
+}

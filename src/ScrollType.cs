@@ -1,0 +1,5 @@
+public enum ScrollType
+{
+    Vertical,
+    Horizontal
+}

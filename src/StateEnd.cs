@@ -1,0 +1,5 @@
+public enum StateEnd
+{
+    None,
+    Counter
+}

@@ -1,0 +1,6 @@
+public enum VirtualInputState
+{
+    None,
+    Down,
+    Up
+}
