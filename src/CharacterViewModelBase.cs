@@ -69,6 +69,7 @@ public class CharacterViewModelBase : ViewModel {
         // once per change. A jump is refused while JumpLocked or once JumpPerformed has reached
         // JumpPosible; landing (OnNoJump in the view) puts JumpPerformed back to 0.
         this._JumpIntentionProperty.Subscribe(value => {
+            if (value == this._JumpIntentionProperty.LastValue) return;
             if (value == JumpIntention.Jump && !this._JumpLockedProperty.Value && this._JumpPerformedProperty.Value < this._JumpPosibleProperty.Value)
                 this._JumpStateProperty.JumpExpected.OnNext(Unit.Default);
             if (value == JumpIntention.Slide) this._JumpStateProperty.SlideExpected.OnNext(Unit.Default);

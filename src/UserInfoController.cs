@@ -37,7 +37,9 @@ public class UserInfoController : UserInfoControllerBase
 		userInfo.Hearts.Number = stUserInfo.Hearts.ToString (CultureInfo.InvariantCulture);
 		userInfo.Coins.Number = stUserInfo.Coins.ToString (CultureInfo.InvariantCulture);
 		userInfo.Diamonds.Number = stUserInfo.Diamonds.ToString (CultureInfo.InvariantCulture);
-		// CharacterSelected is 0 when no character is selected.
+		// CharacterSelected is 0 when no character is selected; FirstRun makes sure a new profile's
+		// character is granted first.
+		StCharacterTable.Instance.FirstRun();
 		userInfo.Avatar.ChacacterId = StCharacterDetailTable.Instance.CharacterSelected;
 		userInfo.AvatarPet.PetId = StPetTable.Data.PetSelected;
 	}

@@ -11,7 +11,12 @@ namespace UnityEngine
         public AudioClip clip;
         public bool isPlaying { get; private set; }
         public AudioClip LastPlayed { get; private set; }   // stand-in extra: the last clip played
-        public void Play() { isPlaying = true; LastPlayed = clip; }
+        // Music is what a player hears throughout: a looping clip that starts prints a line.
+        public void Play()
+        {
+            isPlaying = true; LastPlayed = clip;
+            if (loop && clip != null) EngineStandIn.Engine.Out.WriteLine("Music: " + clip.name + (mute ? " (muted)" : ""));
+        }
         public void PlayOneShot(AudioClip clip) { LastPlayed = clip; }
     }
 

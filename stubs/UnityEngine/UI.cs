@@ -29,6 +29,8 @@ namespace UnityEngine.UI
                 if (!Engine.Building && gameObject.activeInHierarchy) Engine.Out.WriteLine(name + ": " + value);
             }
         }
+        // A shown text is on the screen too: print it when its object becomes active.
+        void OnEnable() { if (!Engine.Building && !string.IsNullOrEmpty(_text)) Engine.Out.WriteLine(name + ": " + _text); }
         public float preferredWidth { get { return (_text ?? "").Length * 10f; } }
     }
 

@@ -143,7 +143,7 @@ public static class ViewBindings
     public static System.IDisposable BindProperty<T>(ViewBase view, P<T> property, System.Action<T> handler, bool onlyWhenChanged = true)
     {
         handler(property.Value);
-        var d = property.Subscribe(new UFObserver<T>(handler));
+        var d = property.Subscribe(new UFObserver<T>(v => { if (!onlyWhenChanged || property.Changed(v)) handler(v); }));
         view.AddBinding(d);
         return d;
     }
@@ -215,7 +215,7 @@ public static class ViewBindings
     public static System.IDisposable DisposeWhenChanged<T>(this System.IDisposable disposable, P<T> property, bool onlyWhenChanged = true)
     {
         System.IDisposable watch = null;
-        watch = property.Subscribe(new UFObserver<T>(_ => { watch.Dispose(); disposable.Dispose(); }));
+        watch = property.Subscribe(new UFObserver<T>(v => { if (onlyWhenChanged && !property.Changed(v)) return; watch.Dispose(); disposable.Dispose(); }));
         return disposable;
     }
 

@@ -98,13 +98,13 @@ public class P<T> : IObservable<T>, IObserver<T>, IObservableProperty
     public ViewModel Owner { get; private set; }
     public T LastValue { get; private set; }
 
-    // Subscribers hear only real changes.
+    // Every set is heard (the popup manager opens a popup again by setting the same type again);
+    // "only when changed" bindings compare LastValue by reference.
     public virtual T Value
     {
         get { return _value; }
         set
         {
-            if (EqualityComparer<T>.Default.Equals(_value, value)) return;
             LastValue = _value;
             _value = value;
             _observers.Notify(value);
@@ -116,6 +116,7 @@ public class P<T> : IObservable<T>, IObserver<T>, IObservableProperty
     public void OnNext(T value) { Value = value; }
     public void OnError(System.Exception error) { }
     public void OnCompleted() { }
+    internal bool Changed(T value) { return !ReferenceEquals(LastValue, value); }
 }
 
 public class ModelCollection<T> : IEnumerable<T>
