@@ -61,7 +61,7 @@ public static class MainMenuScene
         return info;
     }
 
-    static LabelNumberView Label(string name, Transform parent)
+    public static LabelNumberView Label(string name, Transform parent)
     {
         var label = Add<LabelNumberView>(name, parent);
         label._ObjNumbers = Go(name + "Digits", label.transform);
@@ -103,13 +103,8 @@ public static class MainMenuScene
     // ---- popups: one view per PopupType under the manager's container ----
     public static PopupManagerView BuildPopups(Transform parent)
     {
-        var manager = Add<PopupManagerView>("PopupManager", parent);
-        var c = Go("Popups", manager.transform).transform;
-        manager._PopupsContainer = c;
-        manager._PopupsSceneFirst = true;
-        manager._BlackCover = Img("BlackCover", c).gameObject;
-        manager._BlackCover.SetActive(false);
-
+        var manager = PopupManager(parent);
+        var c = manager._PopupsContainer;
         Popup<PopupExitView>(c, PopupType.Exit);
         var hearts = Popup<PopupHeartsView>(c, PopupType.Hearts);
         int[] heartNum = { 5, 10, 20 }, heartPrice = { 5, 9, 16 };
@@ -150,15 +145,33 @@ public static class MainMenuScene
         asking._Title = asking._Text = "";
         asking._TextTitle = Txt("Asking Title", asking.transform);
         asking._TextContent = Txt("Asking Text", asking.transform);
+        Alert(c);
+        return manager;
+    }
+
+    // The manager with its popups' container (views under it are taken scene-first) and the black cover.
+    public static PopupManagerView PopupManager(Transform parent)
+    {
+        var manager = Add<PopupManagerView>("PopupManager", parent);
+        var c = Go("Popups", manager.transform).transform;
+        manager._PopupsContainer = c;
+        manager._PopupsSceneFirst = true;
+        manager._BlackCover = Img("BlackCover", c).gameObject;
+        manager._BlackCover.SetActive(false);
+        return manager;
+    }
+
+    public static PopupAlertView Alert(Transform c)
+    {
         var alert = Popup<PopupAlertView>(c, PopupType.Alert, MoveType.None);
         alert._Text = "";
         alert._ImageBackground = Img("AlertBackground", alert.transform);
         alert._RectBackground = alert._ImageBackground.rectTransform;
         alert._TextAlert = Txt("Alert", alert._RectBackground);
-        return manager;
+        return alert;
     }
 
-    static T Popup<T>(Transform container, PopupType type, MoveType move = MoveType.Zoom) where T : PopupView
+    public static T Popup<T>(Transform container, PopupType type, MoveType move = MoveType.Zoom) where T : PopupView
     {
         var popup = Add<T>("Popup" + type, container);
         popup._Type = type;

@@ -1,5 +1,6 @@
 // The start: does the engine's part for the game in src/ (scenes, frames, taps and the back key on stdin).
 using System;
+using System.Globalization;
 using System.Reflection;
 using EngineStandIn;
 using UnityEngine;
@@ -14,17 +15,25 @@ public static class Program
         {
             line = line.Trim();
             if (line.Length == 0) continue;
+            // An optional last word gives the seconds to run after the line (default 1): "VirtualInputJump.ExecuteDown 0.3", "Wait 5".
+            float seconds = 1;
+            int sp = line.LastIndexOf(' ');
+            if (sp > 0 && float.TryParse(line.Substring(sp + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) line = line.Substring(0, sp).TrimEnd();
+            else seconds = 1;
             if (line == "Escape") Engine.PressKey(KeyCode.Escape);
-            else Tap(line);
-            Engine.RunSeconds(1);
+            else if (line != "Wait") Tap(line);
+            Engine.RunSeconds(seconds);
             ShowHeader();
         }
     }
 
-    static string _header;
-    // The header's numbers are digit sprites: the screen's stand-in prints them when they change.
+    static string _header, _score;
+    // The header's numbers, and the results' score, are digit sprites: the screen's stand-in prints them when they change.
     public static void ShowHeader()
     {
+        var end = UnityEngine.Object.FindObjectOfType<PopupEndGameView>();
+        string score = end == null || end.PopupEndGame.CurScore == null ? _score : "Score: " + end.PopupEndGame.CurScore.Number;
+        if (score != _score) Engine.Out.WriteLine(_score = score);
         var view = UserInfoView.Instance;
         if (view == null || view.UserInfo == null || view.UserInfo.Hearts == null) return;
         var info = view.UserInfo;
@@ -36,6 +45,7 @@ public static class Program
     public static void Boot()
     {
         Engine.RegisterScene(MainMenuScene.Name, MainMenuScene.Build);
+        Engine.RegisterScene(MainMenuScene.GamePlayName, GamePlayScene.Build);
         GameManager.TransitionLevel<MainMenuSceneManager>(null, MainMenuScene.Name);
         Engine.RunFrames(10);
         ShowHeader();

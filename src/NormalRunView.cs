@@ -12,6 +12,7 @@ public class NormalRunView : NormalRunViewViewBase
     public override void ReviveExecuted()
     {
         base.ReviveExecuted();
+        ExecuteCommand(NormalRun.PopupPlayOn.Close);
     }
 
     public override void StateChanged(Invert.StateMachine.State value)
