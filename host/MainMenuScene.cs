@@ -258,6 +258,7 @@ public static class MainMenuScene
         var prefab = Resources.Load<GameObject>("ItemPet");
         var view = prefab == null ? null : prefab.GetComponent<ItemPetView>();
         if (view == null || view._ImagePet != null) return;
+        view.gameObject.AddComponent<NamedAfterPet>();
         var t = view.transform;
         (view._ImagePet, view._GridStar, view._ImagePetType, view._TextPetName) = PetCard(t, "ItemPet");
         view._TextDecs = Txt("ItemPet Desc", t);
@@ -274,4 +275,10 @@ public static class MainMenuScene
         for (int i = 1; i <= 6; i++) Img("Star" + i, stars.transform, "star");
         return (Img("Pet", parent, "pet"), stars, Img("PetType", parent), Txt(owner + " Name", parent));
     }
+}
+
+// Owned pets are made at run time from one prefab; each is named after its pet ("ItemPet4") so a tap reaches it.
+public class NamedAfterPet : MonoBehaviour
+{
+    void Start() { name = "ItemPet" + GetComponent<ItemPetView>().ItemPet.Id; }
 }
