@@ -172,10 +172,11 @@ public class CharacterAvatarViewViewBase : CharacterViewBase
     public override void Bind()
     {
         base.Bind();
-        // The computed properties have no toggle of their own and are pushed on every Update.
+        // The computed properties have no toggle of their own and are pushed on every Update. The
+        // ground is read before the jump intention, so a jump on the landing frame follows the landing.
         ResetPos();
-        ResetJumpIntention();
         ResetIsNotOnTheGround();
+        ResetJumpIntention();
         #region VirtualInputs
         if (this._BindVirtualInputs)
         {
