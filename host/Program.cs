@@ -37,7 +37,8 @@ public static class Program
         var view = UserInfoView.Instance;
         if (view == null || view.UserInfo == null || view.UserInfo.Hearts == null) return;
         var info = view.UserInfo;
-        string header = "Header: " + info.Hearts.Number + " hearts, " + info.Coins.Number + " coins, " + info.Diamonds.Number + " diamonds";
+        string header = "Header: " + info.Hearts.Number + " hearts, " + info.Coins.Number + " coins, " + info.Diamonds.Number + " diamonds"
+            + ", character " + info.Avatar.ChacacterId + ", pet " + info.AvatarPet.PetId;
         if (header != _header) Engine.Out.WriteLine(_header = header);
     }
 
