@@ -56,9 +56,7 @@ public static class GamePlayScene
         t = end.transform;
         end._CurScore = Label("Score", t);
         end._Avatar = Add<AvatarView>("ResultAvatar", t);
-        var pet = Add<AvatarPetView>("ResultPet", t);
-        pet._ImagePet = Img("PetImage", pet.transform, "pet");
-        end._AvatarPet = pet;
+        end._AvatarPet = PetAvatar("ResultPet", t);
         end._TextDistance = Txt("Result Distance", t);
         end._TextBonus = Txt("Result Bonus", t);
         end._TextBestScore = Txt("Best Score", t);

@@ -54,11 +54,16 @@ public static class MainMenuScene
         info._Coins = Label("Coins", t);
         info._Diamonds = Label("Diamonds", t);
         info._Avatar = Add<AvatarView>("Avatar", t);
-        var pet = Add<AvatarPetView>("AvatarPet", t);
-        pet._ImagePet = Img("PetImage", pet.transform, "pet");
-        info._AvatarPet = pet;
+        info._AvatarPet = PetAvatar("AvatarPet", t);
         info._TextCountDown = Txt("HeartsCountDown", t);
         return info;
+    }
+
+    public static AvatarPetView PetAvatar(string name, Transform parent)
+    {
+        var pet = Add<AvatarPetView>(name, parent);
+        pet._ImagePet = Img("PetImage", pet.transform, "pet");
+        return pet;
     }
 
     public static LabelNumberView Label(string name, Transform parent)
