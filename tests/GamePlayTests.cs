@@ -38,7 +38,7 @@ public class GamePlayJobTests
         {
             while (Run.CamPos.x < x)
                 if (Run.State is EndGame) shown += r.Tap("PopupPlayOn.ExecuteRevive", 0.1f);
-                else shown += r.Until(() => Run.State is EndGame || Run.CamPos.x >= x, 30);
+                else shown += r.RunOn(() => Run.CamPos.x >= x, 30);
         }
         RunTo(140);
         int objects = Objects().Length;
@@ -136,8 +136,9 @@ public class GamePlayJobTests
     {
         var r = new RunScreen();
         r.Play();
-        var shown = r.Die();
+        var shown = r.Fall();
         Assert.InRange(Runner.Pos.y, -3.2f, -2.83f);
+        Assert.Contains(Objects(), o => o.layer == 14 && o.activeSelf && o.transform.position.x < Runner.Pos.x);   // jumped the trap
         Assert.Contains("PlayOn Title: Play on? Revive: 20 diamonds\nRun: EndGame (time stopped)", shown);
         Assert.True(Shown("PopupPlayOn") && Heard().Contains("r_ch_die"));
         int distance = Run.Distance;
@@ -145,12 +146,24 @@ public class GamePlayJobTests
         Assert.Equal((0f, distance), (Time.timeScale, Run.Distance));
     }
 
+    [Fact] // 40
+    public void LeftBehindAtATrapEndsTheRunOnTheGround()
+    {
+        var r = new RunScreen();
+        r.Play();
+        Assert.Contains("PlayOn Title: Play on? Revive: 20 diamonds\nRun: EndGame (time stopped)", r.Die());
+        var box = CharacterAvatarView.Instance.GetComponent<BoxCollider2D>();
+        float front = Runner.Pos.x + box.center.x + box.size.x / 2;
+        Assert.True(OnGround() && Run.CamPos.x - Runner.Pos.x > 6);
+        Assert.Contains(Objects(), o => o.layer == 14 && o.activeSelf && Mathf.Abs(o.transform.position.x - front) < 0.01f);
+    }
+
     [Fact] // 41
     public void ReviveTakesTwentyDiamondsAndFliesOn()
     {
         var r = new RunScreen();
         r.Play();
-        r.Die();
+        r.Fall();
         Assert.Contains("Run: Running, runner Run, flying, magnet", r.Tap("PopupPlayOn.ExecuteRevive", 0.5f));
         Assert.True(!Shown("PopupPlayOn") && Time.timeScale == 1);
         Assert.Contains("Header: 5 hearts, 3000 coins, 0 diamonds", r.Menu.Restart());

@@ -41,7 +41,22 @@ public sealed class RunScreen
         return Menu.Wait(0);
     }
 
+    /// <summary>Runs on with no taps: the runner is stopped at the first trap and left behind.</summary>
     public string Die() { return Until(() => Run.State is EndGame, 30); }
+
+    /// <summary>Frames until the condition holds or the run ends, jumping each trap on the way (a tap when it is 2 units ahead).</summary>
+    public string RunOn(Func<bool> done, float seconds)
+    {
+        string shown = "";
+        for (float end = Time.time + seconds; !done() && !(Run.State is EndGame);)
+            shown += TrapNear() ? Tap("VirtualInputJump.ExecuteDown", 0.1f) : Until(() => done() || Run.State is EndGame || TrapNear(), end - Time.time);
+        return shown;
+    }
+
+    /// <summary>Jumps the traps and runs on until it falls into a gap.</summary>
+    public string Fall() { return RunOn(() => false, 30); }
+
+    static bool TrapNear() { return OnGround() && Objects().Any(o => o.layer == 14 && o.activeSelf && o.transform.position.x - Runner.Pos.x is > 0 and < 2); }
 
     /// <summary>Every top-level object of the scene (pooled objects are top-level).</summary>
     public static GameObject[] Objects()

@@ -451,6 +451,22 @@ namespace EngineStandIn
                     }
                     if (best > float.NegativeInfinity) { my = best; rb.velocity = new Vector2(rb.velocity.x, 0); }
                 }
+                // A solid box met from the side (reached below its top, past the landing step, by velocity or a Translate)
+                // stops the body at that side, as Unity separates the two along the shallower overlap.
+                float sx = 0;
+                foreach (var a in cols)
+                {
+                    if (a.c.isTrigger || !ReferenceEquals(a.body, rb)) continue;
+                    foreach (var o in cols)
+                    {
+                        if (o.c.isTrigger || ReferenceEquals(o.body, rb)) continue;
+                        float x0 = a.b.x0 + mx, x1 = a.b.x1 + mx, y0 = a.b.y0 + my, y1 = a.b.y1 + my;
+                        if (!(x0 < o.b.x1 && o.b.x0 < x1 && y0 < o.b.y1 - 0.1f && o.b.y0 < y1)) continue;
+                        float shift = x1 - o.b.x0 < o.b.x1 - x0 ? o.b.x0 - x1 : o.b.x1 - x0;
+                        if (Math.Abs(shift) < Math.Min(y1, o.b.y1) - Math.Max(y0, o.b.y0) && Math.Abs(shift) > Math.Abs(sx)) sx = shift;
+                    }
+                }
+                if (sx != 0) { mx += sx; rb.velocity = new Vector2(0, rb.velocity.y); }
                 rb.transform.position += new Vector3(mx, my, 0);
             }
             cols = LiveColliders();

@@ -71,7 +71,7 @@ namespace UnityEngine
     public static class Random
     {
         const int Seed = 12345;
-        static System.Random rnd = new System.Random(Seed);
+        static System.Random rnd = new System.Random(Environment.TickCount);   // seeded from the clock as Unity does at start; Reseed gives tests a fixed one
         internal static void Reseed() { rnd = new System.Random(Seed); }
         public static int Range(int min, int max) { return max > min ? rnd.Next(min, max) : min; }   // max exclusive
         public static float Range(float min, float max) { return min + (max - min) * (float)(rnd.Next(0x1000001) / (double)0x1000000); }   // both ends inclusive
