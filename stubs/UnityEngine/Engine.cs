@@ -426,6 +426,17 @@ namespace EngineStandIn
             return r;
         }
 
+        const float LandingStep = 0.1f;   // how far below a box's top a body coming down still lands on it
+
+        // Each solid box of the body, with each solid box that is not the body's.
+        static IEnumerable<(Box a, Box o)> SolidPairs(List<Live> cols, Rigidbody2D rb)
+        {
+            foreach (var a in cols)
+                if (!a.c.isTrigger && ReferenceEquals(a.body, rb))
+                    foreach (var o in cols)
+                        if (!o.c.isTrigger && !ReferenceEquals(o.body, rb)) yield return (a.b, o.b);
+        }
+
         static void Physics()
         {
             float dt = Time.deltaTime;
@@ -439,32 +450,20 @@ namespace EngineStandIn
                 if (rb.velocity.y <= 0)
                 {
                     float best = float.NegativeInfinity;
-                    foreach (var a in cols)
-                    {
-                        if (a.c.isTrigger || !ReferenceEquals(a.body, rb)) continue;
-                        foreach (var o in cols)
-                        {
-                            if (o.c.isTrigger || ReferenceEquals(o.body, rb)) continue;
-                            if (a.b.x0 + mx < o.b.x1 && o.b.x0 < a.b.x1 + mx && a.b.y0 >= o.b.y1 - 0.1f && a.b.y0 + my <= o.b.y1)
-                                best = Math.Max(best, o.b.y1 - a.b.y0);
-                        }
-                    }
+                    foreach (var (a, o) in SolidPairs(cols, rb))
+                        if (a.x0 + mx < o.x1 && o.x0 < a.x1 + mx && a.y0 >= o.y1 - LandingStep && a.y0 + my <= o.y1)
+                            best = Math.Max(best, o.y1 - a.y0);
                     if (best > float.NegativeInfinity) { my = best; rb.velocity = new Vector2(rb.velocity.x, 0); }
                 }
                 // A solid box met from the side (reached below its top, past the landing step, by velocity or a Translate)
                 // stops the body at that side, as Unity separates the two along the shallower overlap.
                 float sx = 0;
-                foreach (var a in cols)
+                foreach (var (a, o) in SolidPairs(cols, rb))
                 {
-                    if (a.c.isTrigger || !ReferenceEquals(a.body, rb)) continue;
-                    foreach (var o in cols)
-                    {
-                        if (o.c.isTrigger || ReferenceEquals(o.body, rb)) continue;
-                        float x0 = a.b.x0 + mx, x1 = a.b.x1 + mx, y0 = a.b.y0 + my, y1 = a.b.y1 + my;
-                        if (!(x0 < o.b.x1 && o.b.x0 < x1 && y0 < o.b.y1 - 0.1f && o.b.y0 < y1)) continue;
-                        float shift = x1 - o.b.x0 < o.b.x1 - x0 ? o.b.x0 - x1 : o.b.x1 - x0;
-                        if (Math.Abs(shift) < Math.Min(y1, o.b.y1) - Math.Max(y0, o.b.y0) && Math.Abs(shift) > Math.Abs(sx)) sx = shift;
-                    }
+                    float x0 = a.x0 + mx, x1 = a.x1 + mx, y0 = a.y0 + my, y1 = a.y1 + my;
+                    if (!(x0 < o.x1 && o.x0 < x1 && y0 < o.y1 - LandingStep && o.y0 < y1)) continue;
+                    float shift = x1 - o.x0 < o.x1 - x0 ? o.x0 - x1 : o.x1 - x0;
+                    if (Math.Abs(shift) < Math.Min(y1, o.y1) - Math.Max(y0, o.y0) && Math.Abs(shift) > Math.Abs(sx)) sx = shift;
                 }
                 if (sx != 0) { mx += sx; rb.velocity = new Vector2(0, rb.velocity.y); }
                 rb.transform.position += new Vector3(mx, my, 0);
