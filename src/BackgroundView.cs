@@ -12,8 +12,8 @@ public class BackgroundView : BackgroundViewViewBase
 
         if (_target.position.x - transform.position.x > Background.Distance)
         {
-            // Example: Distance 10, NumX 3 puts the tile 30 units ahead of the camera.
-            transform.position = new Vector3(_target.position.x + Background.Distance * Background.NumX, transform.position.y, transform.position.z);
+            // Example: Distance 10, NumX 3 puts the tile 30 units ahead of its own slot.
+            transform.position = new Vector3(transform.position.x + Background.Distance * Background.NumX, transform.position.y, transform.position.z);
         }
     }
 

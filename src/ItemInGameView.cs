@@ -49,6 +49,7 @@ public class ItemInGameView : ItemInGameViewViewBase {
         {
             if (_tweenColor != null) {
                 _tweenColor.Kill();
+                _ImageIcon.color = Color.white;
             }
         }
     }

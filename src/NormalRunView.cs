@@ -230,6 +230,7 @@ public class NormalRunView : NormalRunViewViewBase
 
         if (_indexMap <= NormalRun.NumPart)
         {
+            _isLoading = true;
             MapDataLoader.Instance.LoadAsync(NormalRun.MapId, _indexMap, OnLoadDone);
             _indexMap++;
         }

@@ -81,7 +81,7 @@ public class PopupAlertView : PopupAlertViewViewBase
     public void HidePopUp()
     {
         _tweenerText = _TextAlert.DOColor(ColorInActive, 2);
-        _tweenerImage = _ImageBackground.DOColor(BgColorActive, 2);
+        _tweenerImage = _ImageBackground.DOColor(ColorInActive, 2);
     }
 
     public void HideComplete()

@@ -42,6 +42,7 @@ public class PopupAskingView : PopupAskingViewViewBase
     public override void CancelExecuted()
     {
         base.CancelExecuted();
+        ExecuteClose();
 
         if (EventCancel == null)
         {

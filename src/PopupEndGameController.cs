@@ -40,5 +40,6 @@ public class PopupEndGameController : PopupEndGameControllerBase
 		// Apply uploads the pixels before the texture is shared.
 		tex.Apply();    
 		UM_ShareUtility.ShareMedia ("Play with me!", string.Format("Anime Run 2, play with me: {0}", "http://games.example/php/click.php?id=103"),tex);
+		Object.Destroy(tex);
 	}
 }

@@ -36,8 +36,8 @@ public class PopupManagerView : PopupManagerViewViewBase
 	{
 		base.LockChanged(value);
 		// Only one queued popup opens per unlock. Opening a new popup sets Lock again, so the rest
-		// wait.
-		if (!value && _queueWaiting.Count > 0)
+		// wait; one that opens nothing new (already open or not registered) lets the next go at once.
+		while (!value && _queueWaiting.Count > 0 && !PopupManager.Lock)
 		{
 			PopupType item = _queueWaiting.Dequeue();
 			Open(item);

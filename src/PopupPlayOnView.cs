@@ -17,9 +17,8 @@ public class PopupPlayOnView : PopupPlayOnViewViewBase
         Time.timeScale = value ? 0 : 1;
         if(value)
         {
-            // The revive icon is greyed unless the player has more than 20 diamonds; exactly 20
-            // still shows grey.
-            _ImageRevive.color = StUserInfoTable.Data.Diamonds > 20 ? Color.white : new Color(0.7f, 0.6f, 0.6f);
+            // The revive icon is greyed unless the player has the 20 diamonds a revive costs.
+            _ImageRevive.color = StUserInfoTable.Data.Diamonds >= 20 ? Color.white : new Color(0.7f, 0.6f, 0.6f);
         }
 	}
 

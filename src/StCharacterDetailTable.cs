@@ -87,9 +87,18 @@ public class StCharacterDetailTable
             return false; // Json theo key rỗng
         }
 
-        var node = JSONNode.LoadFromBase64(str);
+        // A record that does not decode, or holds an id twice, counts as no save, and the caller
+        // starts afresh.
+        try
+        {
+            var node = JSONNode.LoadFromBase64(str);
 
-        return Deserialize(node);
+            return Deserialize(node);
+        }
+        catch (System.Exception)
+        {
+            return false;
+        }
     }
 
     /// <summary>
@@ -139,7 +148,7 @@ public class StCharacterDetailTable
         for (var i = 0; i < herosNode.Count; i++)
         {
             var stCharacter = new StCharacterDetail(herosNode[i]);
-            // A duplicate Id in the saved array makes Add throw.
+            // A duplicate Id in the saved array makes Add throw, and Load then fails.
             Data.Add(stCharacter.Id, stCharacter);
         }
 

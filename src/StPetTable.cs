@@ -73,8 +73,16 @@ public class StPetTable
 		{
 			return false;
 		}
-		JSONNode jsonObject = JSONNode.LoadFromBase64(content);
-		return Deserialize(jsonObject);
+		// A record that does not decode counts as no save, and the caller starts afresh.
+		try
+		{
+			JSONNode jsonObject = JSONNode.LoadFromBase64(content);
+			return Deserialize(jsonObject);
+		}
+		catch (System.Exception)
+		{
+			return false;
+		}
 	}
 
 	public void Commit()

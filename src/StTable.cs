@@ -56,7 +56,7 @@ public class StTable
                     break;
             }
             // Duplicate and empty keys are skipped, so the first row with a key wins.
-            if (!Data.ContainsKey(key) && !string.IsNullOrEmpty(key))
+            if (!string.IsNullOrEmpty(key) && !Data.ContainsKey(key))
             {
                 try
                 {
@@ -74,10 +74,9 @@ public class StTable
     public void Reload(string path)
     {
         Clear();
-        // Everything before "Assets" is dropped; if it is absent, IndexOf returns -1 and Substring
-        // throws.
-        int path_index = path.IndexOf("Assets",System.StringComparison.Ordinal);
-        path           = path.Substring(path_index);
+        // Everything up to "Resources/" and the extension are dropped, as Resources.Load takes the path.
+        int path_index = path.IndexOf("Resources/",System.StringComparison.Ordinal) + "Resources/".Length;
+        path           = System.IO.Path.ChangeExtension(path.Substring(path_index), null);
 
         TextAsset jsonFile = Resources.Load<TextAsset>(path);
         

@@ -79,8 +79,16 @@ public class StUserSettingsTable
 		{
 			return false;
 		}
-		JSONNode jsonObject = JSONNode.LoadFromBase64(content);
-		return Deserialize(jsonObject);
+		// A record that does not decode counts as no save, and the caller starts afresh.
+		try
+		{
+			JSONNode jsonObject = JSONNode.LoadFromBase64(content);
+			return Deserialize(jsonObject);
+		}
+		catch (System.Exception)
+		{
+			return false;
+		}
 	}
 
 	public static void Commit()

@@ -182,10 +182,12 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
                 {
                     var tile = _dicTile[obj.gid];
                     TileData tileData = TileInfo.Parse(tile);
-					// This type and role pair is never spawned, and break also skips the remaining
-					// groups for this index.
+					// This type and role pair is never spawned; the remaining groups and objects still are.
 					if (tileData.TarpType == 6 && tileData.RoleId == 104501)
-						break;
+					{
+						result = false;
+						continue;
+					}
 					// Tiles with a tarp type use the tarp pool; the others use the role pool.
 					go = tileData.TarpType > 0 ? _tarpPool.Spawn(position, Quaternion.identity) : _rolePool.Spawn(position, Quaternion.identity);
                     var tileParse = go.GetComponent<TileInfo>();

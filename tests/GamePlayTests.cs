@@ -47,8 +47,9 @@ public class GamePlayJobTests
         Assert.Contains("Distance: " + Run.Distance, shown);
         Assert.Equal(Mathf.RoundToInt(NormalRunView.Instance.TransCam.position.x * 2), Run.Distance);
         Assert.InRange(Objects().Length - objects, -20, 20);   // two chunks on, no more objects
-        foreach (var bg in new[] { "Background1", "Background2" })
-            Assert.InRange(GameObject.Find(bg).transform.position.x - Run.CamPos.x, -20, 40);
+        var bgs = new[] { "Background1", "Background2" }.Select(bg => GameObject.Find(bg).transform.position.x).OrderBy(x => x).ToArray();
+        Assert.Equal(20, bgs[1] - bgs[0], 3);   // side by side, the camera over the first
+        Assert.InRange(Run.CamPos.x - bgs[0], 0, 20);
     }
 
     [Fact] // 33

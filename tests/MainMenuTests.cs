@@ -102,7 +102,6 @@ public class MainMenuJobTests
         Assert.Contains("Asking Title: Note", shown);
         Assert.Contains("Asking Text: Buy 10 Hearts now?", shown);
         m.Tap("PopupAsking.ExecuteCancel");
-        m.Tap("PopupAsking.ExecuteClose");
         Assert.False(Shown("PopupAsking"));
         Assert.Equal(5, StUserInfoTable.Data.Hearts);
         m.Taps("ItemHeart2.ExecuteBuy", "PopupAsking.ExecuteOk");

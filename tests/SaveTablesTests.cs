@@ -25,6 +25,19 @@ public class SaveTablesTests
         Fresh.Store();
         PlayerPrefs.SetString("StUserInfoTable", "not a save");
         Assert.Equal(3000, StUserInfoTable.Data.Coins);
+
+        // Records that decrypt but do not decode, and one with the same character twice.
+        foreach (var key in new[] { "StUserInfoTable", "StCharacterTable", "StPropTable", "StPetTable", "StUserSettingsTable", "StUserDateTimeTable" })
+            StStorageLocal.put(key, "bm90IGEgc2F2ZQ==");
+        var twice = new JSONClass();
+        twice["Revision"].AsInt = 1;
+        for (int i = 0; i < 2; i++) twice["Data"][i] = new StCharacterDetail { Id = 3, Selected = true }.Serialize();
+        StStorageLocal.put("StCharacterDetailTable", twice.SaveToBase64());
+        Fresh.Restart();
+        Assert.Equal(3000, StUserInfoTable.Data.Coins);
+        Assert.True(StCharacterTable.Data.HasCharacter(3));
+        Assert.Equal(3, StCharacterDetailTable.Instance.CharacterSelected);
+        Assert.False(StPropTable.Instance.HasProp(4));
     }
 
     [Fact]
