@@ -17,20 +17,3 @@ public class NumberLoader : ResourceLoaderMulti
         return GetSprite(spriteName);
     }
 }
-
-public class PetLoader : ResourceLoaderMulti
-{
-    static PetLoader _instance;
-
-    public PetLoader(string sortPath) : base(sortPath) { }
-
-    public static PetLoader Instance
-    {
-        get { return _instance ?? (_instance = new PetLoader("Pets/UI_Pet")); }
-    }
-
-    public Sprite Get(string key)
-    {
-        return GetSprite(key);
-    }
-}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class PetLoader : ResourceLoaderMulti
+{
+    static PetLoader _instance;
+
+    public PetLoader(string sortPath) : base(sortPath) { }
+
+    public static PetLoader Instance
+    {
+        get { return _instance ?? (_instance = new PetLoader("Pets/UI_Pet")); }
+    }
+
+    public Sprite Get(string key)
+    {
+        return GetSprite(key);
+    }
+}
