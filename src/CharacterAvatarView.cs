@@ -16,7 +16,7 @@ public class CharacterAvatarView : CharacterAvatarViewViewBase
     private Transform _transform;
     public GameObject _FlyingObj;
     private float _height = 0.5f;
-    private float _flyHeight = 0.025f;
+    private float _flyHeightStep = 0.025f;
     public static CharacterAvatarView Instance;
 
     public static Vector2 SizeNoJump = new Vector2(0.5f,0.7f);
@@ -292,8 +292,8 @@ public class CharacterAvatarView : CharacterAvatarViewViewBase
     {
         base.Awake();
         StCharacterTable.Instance.FirstRun();
-        var findCharacter = Resources.Load<GameObject>(String.Format("Prefabs/Roles/Characters/{0}", StCharacterDetailTable.Instance.CharacterSelected));
-        var art = Instantiate(findCharacter) as GameObject;
+        var characterPrefab = Resources.Load<GameObject>(String.Format("Prefabs/Roles/Characters/{0}", StCharacterDetailTable.Instance.CharacterSelected));
+        var art = Instantiate(characterPrefab) as GameObject;
         if (art == null)
         {
             return;
@@ -327,17 +327,17 @@ public class CharacterAvatarView : CharacterAvatarViewViewBase
         if (Character.Flying)
         {
             
-			var pos1=transform.position;
+			var currentPos=transform.position;
             // While flying, height bobs between 0.3 and 0.7, changing by 0.025 each frame.
-            _height += _flyHeight;
-			transform.position = new Vector3(pos1.x,_height, pos1.z);
+            _height += _flyHeightStep;
+			transform.position = new Vector3(currentPos.x,_height, currentPos.z);
             if (_height >= 0.7f)
             {
-                _flyHeight = -_flyHeight;
+                _flyHeightStep = -_flyHeightStep;
             }
             else if (_height <= 0.3f)
             {
-                _flyHeight = -_flyHeight;
+                _flyHeightStep = -_flyHeightStep;
             }
             pos = transform.position;
         }

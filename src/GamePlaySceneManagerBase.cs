@@ -575,10 +575,10 @@ public class GamePlaySceneManagerBase: SceneManager
 	{
 		// The callback receives the newly loaded MainMenuSceneManager: settings are assigned first
 		// so the completion hook already sees them.
-		GameManager.TransitionLevel<MainMenuSceneManager>(container =>
+		GameManager.TransitionLevel<MainMenuSceneManager>(sceneManager =>
 		{
-			container._MainMenuSceneManagerSettings = _MenuTransition;
-			this.MenuTransitionComplete(container);
+			sceneManager._MainMenuSceneManagerSettings = _MenuTransition;
+			this.MenuTransitionComplete(sceneManager);
 		}, GetMenuScenes().ToArray());
 
 	}
@@ -600,11 +600,11 @@ public class GamePlaySceneManagerBase: SceneManager
 	{
 		// Replay loads a fresh GamePlaySceneManager rather than resetting this one, so run state
 		// lives in the new scene's controllers and view model.
-		GameManager.TransitionLevel<GamePlaySceneManager>(container =>
+		GameManager.TransitionLevel<GamePlaySceneManager>(sceneManager =>
 		{
 			// Assigned before the hook so the override can read the new scene's settings.
-			container._GamePlaySceneManagerSettings = _ReplayTransition;
-			this.ReplayTransitionComplete(container);
+			sceneManager._GamePlaySceneManagerSettings = _ReplayTransition;
+			this.ReplayTransitionComplete(sceneManager);
 		}, GetReplayScenes().ToArray());
 
 	}

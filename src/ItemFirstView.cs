@@ -49,7 +49,7 @@ public class ItemFirstView : ItemFirstViewViewBase {
             
     }
 
-    void th(long frame)
+    void DrainFill(long frame)
     {
         _ImageFill.fillAmount -= Time.deltaTime / 3f;
         if (_ImageFill.fillAmount <= 0)

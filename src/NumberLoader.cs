@@ -3,7 +3,7 @@ using UnityEngine;
 public class NumberLoader : ResourceLoaderMulti
 {
     static NumberLoader _instance;
-    public NumberLoader(string sortPath) : base(sortPath) { }
+    public NumberLoader(string resourcePath) : base(resourcePath) { }
     public static NumberLoader Instance
     {
         // Created lazily on first access, using the "Numbers/" path.

@@ -4,7 +4,7 @@ public class PetLoader : ResourceLoaderMulti
 {
     static PetLoader _instance;
 
-    public PetLoader(string sortPath) : base(sortPath) { }
+    public PetLoader(string resourcePath) : base(resourcePath) { }
 
     public static PetLoader Instance
     {

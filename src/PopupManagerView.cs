@@ -147,7 +147,7 @@ public class PopupManagerView : PopupManagerViewViewBase
 		{
 			// Moves the popup to the top. Every earlier entry is dropped first, so it is held
 			// once.
-			RemoveQueue(popupOpen);
+			RemoveFromStack(popupOpen);
 			_stackPopup.Push(popupOpen);
 			// With 5 registered popups the cover goes to index 5 and the popup to 6, so the popup
 			// draws over the cover.
@@ -169,7 +169,7 @@ public class PopupManagerView : PopupManagerViewViewBase
 	/// 移除選項
 	/// </summary>
 	/// <param name="popup"></param>
-	private void RemoveQueue(UnityEngine.Object popup)
+	private void RemoveFromStack(UnityEngine.Object popup)
 	{
 		// Drops every entry equal to popup and keeps the others in their order.
 		Stack<PopupView> tempStack = new Stack<PopupView>();

@@ -84,9 +84,9 @@ public class PopupPetInfoView : PopupPetInfoViewViewBase
         var sprite = PetLoader.Instance.Get(data.icon);
         // Keeps the on-screen scale of the old sprite: a 200-wide rect showing a 100-wide sprite
         // gives 2, so a 60x80 sprite becomes 120x160.
-        float oldWidth = _ImagePet.rectTransform.GetWidth() / (float)_ImagePet.sprite.rect.width;
-        _ImagePet.rectTransform.SetWidth(sprite.rect.width * oldWidth);
-        _ImagePet.rectTransform.SetHeight(sprite.rect.height * oldWidth);
+        float scale = _ImagePet.rectTransform.GetWidth() / (float)_ImagePet.sprite.rect.width;
+        _ImagePet.rectTransform.SetWidth(sprite.rect.width * scale);
+        _ImagePet.rectTransform.SetHeight(sprite.rect.height * scale);
         _ImagePet.sprite = sprite;
         _TextPetName.text = data.name;
 

@@ -17,12 +17,12 @@ public class PopupPetsController : PopupPetsControllerBase
 
     public override void Close(PopupViewModel popup)
     {
-        var pet = (PopupPetsViewModel)popup;
+        var popupPets = (PopupPetsViewModel)popup;
         // When all pets are shown, closing switches back to owned pets instead of closing the
         // popup.
-        if (pet.ShowAllPet)
+        if (popupPets.ShowAllPet)
         {
-            ToggleCurPet(pet);
+            ToggleCurPet(popupPets);
         }
         else
         {

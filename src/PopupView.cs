@@ -42,15 +42,15 @@ public abstract class PopupView : PopupViewViewBase
         {
             this.gameObject.SetActive(true);
             this.transform.localScale = Vector3.zero;
-            transform.DOScale(Vector3.one, 0.25f).OnComplete(ZoomOutDone);
+            transform.DOScale(Vector3.one, 0.25f).OnComplete(ZoomInDone);
         }
         else
         {
-            transform.DOScale(Vector3.zero, 0.25f).OnComplete(ZoomInDone);
+            transform.DOScale(Vector3.zero, 0.25f).OnComplete(ZoomOutDone);
         }
     }
 
-    void ZoomOutDone()
+    void ZoomInDone()
     {
         if (Popup.ParentPopupManager == null)
         {
@@ -59,7 +59,7 @@ public abstract class PopupView : PopupViewViewBase
         Popup.ParentPopupManager.Lock = false;
     }
 
-    void ZoomInDone()
+    void ZoomOutDone()
     {
         this.gameObject.SetActive(false);
         if (Popup.ParentPopupManager == null)

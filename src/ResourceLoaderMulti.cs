@@ -11,26 +11,26 @@ public class ResourceLoaderMulti
         MapSprite = new Dictionary<string, Sprite>();
     }
 
-    public ResourceLoaderMulti(string sortPath) : this()
+    public ResourceLoaderMulti(string resourcePath) : this()
     {
         MapSprite = new Dictionary<string, Sprite>();
-        LoadSprites(sortPath);
+        LoadSprites(resourcePath);
     }
 
-    public int LoadSprites(string sortPath)
+    public int LoadSprites(string resourcePath)
     {
         // A path already loaded returns its first sprite count without reloading.
-        if (_pathLoaded.ContainsKey(sortPath)) return _pathLoaded[sortPath];
-        var sprites = Resources.LoadAll<Sprite>(sortPath);
-        foreach (var temp in sprites)
+        if (_pathLoaded.ContainsKey(resourcePath)) return _pathLoaded[resourcePath];
+        var sprites = Resources.LoadAll<Sprite>(resourcePath);
+        foreach (var sprite in sprites)
         {
             // Sprites are keyed by name only. On the first name already present the load stops and
             // returns 0, keeping the sprites added so far and leaving the path unrecorded.
-            if (MapSprite.ContainsKey(temp.name)) return 0;
-            MapSprite.Add(temp.name, temp);
+            if (MapSprite.ContainsKey(sprite.name)) return 0;
+            MapSprite.Add(sprite.name, sprite);
         }
 
-        _pathLoaded.Add(sortPath, sprites.Length);
+        _pathLoaded.Add(resourcePath, sprites.Length);
         return sprites.Length;
     }
 

@@ -198,22 +198,22 @@ public class STSound : MonoBehaviour
 					}
 
 					_instance = go.GetComponent<STSound>();
-					GameObject go1 = new GameObject();
-					go1.name = "_BgmSources";
-					go1.transform.parent = go.transform;
-					go1.AddComponent<AudioSource>();
-					go1.AddComponent<AudioSource>();
-					go1.AddComponent<AudioSource>();
-					GameObject go2 = new GameObject();
-					go2.name = "_SfxSources";
-					go2.transform.parent = go.transform;
-					go2.AddComponent<AudioSource>();
-					go2.AddComponent<AudioSource>();
-					go2.AddComponent<AudioSource>();
+					GameObject bgmSources = new GameObject();
+					bgmSources.name = "_BgmSources";
+					bgmSources.transform.parent = go.transform;
+					bgmSources.AddComponent<AudioSource>();
+					bgmSources.AddComponent<AudioSource>();
+					bgmSources.AddComponent<AudioSource>();
+					GameObject sfxSources = new GameObject();
+					sfxSources.name = "_SfxSources";
+					sfxSources.transform.parent = go.transform;
+					sfxSources.AddComponent<AudioSource>();
+					sfxSources.AddComponent<AudioSource>();
+					sfxSources.AddComponent<AudioSource>();
 					// GetComponents returns the sources in the order they were added, so
 					// bgmAudio[0] is the first music source. PlayBackground relies on that.
-					_instance.bgmAudio = go1.GetComponents<AudioSource>();
-					_instance.sfxAudio = go2.GetComponents<AudioSource>();
+					_instance.bgmAudio = bgmSources.GetComponents<AudioSource>();
+					_instance.sfxAudio = sfxSources.GetComponents<AudioSource>();
 					// Mute state is read from the saved settings only when the instance is
 					// created. Later changes have to go through MuteBgm and MuteSfx.
 					_instance.MuteBgm = !StUserSettingsTable.Data.Bgm;

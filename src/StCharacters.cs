@@ -44,9 +44,9 @@ public class StCharacters
 	{
 		JSONClass jsonObject						= new JSONClass();
 		int index = 0;
-		foreach(KeyValuePair<int, bool> items in Data)
+		foreach(KeyValuePair<int, bool> pair in Data)
 		{
-			jsonObject["Data"][index++].AsInt		= items.Key;
+			jsonObject["Data"][index++].AsInt		= pair.Key;
 		}
 		return jsonObject;
 	}

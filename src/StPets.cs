@@ -53,9 +53,9 @@ public class StPets
 		JSONClass jsonObject						= new JSONClass();
 		int index = 0;
 		jsonObject["PetSelected"].AsInt				= PetSelected;
-		foreach(KeyValuePair<int, bool> items in Data)
+		foreach(KeyValuePair<int, bool> pair in Data)
 		{
-			jsonObject["Data"][index++].AsInt		= items.Key;
+			jsonObject["Data"][index++].AsInt		= pair.Key;
 		}
 		return jsonObject;
 	}

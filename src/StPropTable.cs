@@ -105,9 +105,9 @@ public class StPropTable
 		JSONClass jsonObject = new JSONClass();
 		jsonObject["Revision"].AsInt = _revision;
 		int index = 0;
-		foreach (KeyValuePair<int, StProp> items in Data)
+		foreach (KeyValuePair<int, StProp> pair in Data)
 		{
-			jsonObject["Data"][index++] =  items.Value.Serialize();
+			jsonObject["Data"][index++] =  pair.Value.Serialize();
 		}
 		return jsonObject.SaveToBase64();
 	}

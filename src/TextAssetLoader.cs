@@ -16,15 +16,15 @@ public class TextAssetLoader
         Maps = new Dictionary<string, StTileMap.Map>();
     }
 
-    public TextAssetLoader(string value)
+    public TextAssetLoader(string path)
     {
-        Path = value;
+        Path = path;
         Maps = new Dictionary<string, StTileMap.Map>();
     }
 
-    public void SetPath(string value)
+    public void SetPath(string path)
     {
-        Path = value;
+        Path = path;
     }
 
 	

@@ -79,11 +79,11 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
         {
             for(int i=0;i<TileMapBuilder.Speed;++i)
             {
-                var isLayer = LoadLayer();
-                var isObject = LoadOject();
+                var layersDone = LoadLayer();
+                var objectsDone = LoadOject();
                 // Done only when the tile grid and every object group are finished in the same
                 // step.
-                if (isLayer && isObject)
+                if (layersDone && objectsDone)
                 {
                     TileMapBuilder.IsBuilding = false;
                     if(BuildDoneCallBack != null)
@@ -105,12 +105,12 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
 			// Drops the extension: "a.png" gives "a". A source with no '.' makes IndexOf return -1
 			// and Substring throw.
 			name = name.Substring(0, name.IndexOf('.'));
-            int fid = item.firstgid;
+            int firstGid = item.firstgid;
             var spriteLoader = MapSpriteLoader.Instance;
             int numMaxTile = spriteLoader.LoadMisc(name);
             for (int i = 0; i < numMaxTile; ++i)
             {
-                int id = fid + i;
+                int id = firstGid + i;
                 // The first tileset that claims a gid keeps it.
                 if (_dicSprite.ContainsKey(id))
                     continue;
@@ -134,11 +134,11 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
                 var gid = item.data.NodeInts[index];
                 if (gid >= 0 && _dicSprite.ContainsKey(gid))
                 {
-                    int ww = _map.tilewidth * _col;
-                    int hh = _map.tileheight * _row;
+                    int pixelX = _map.tilewidth * _col;
+                    int pixelY = _map.tileheight * _row;
                     // Each spawn sits 0.001 further toward the camera than the last, so later
                     // tiles draw on top; 100 pixels make one unit.
-                    var position = new Vector3(ww / 100f, (_maxHeight - hh) / 100f, _baseZ -= 0.001f);
+                    var position = new Vector3(pixelX / 100f, (_maxHeight - pixelY) / 100f, _baseZ -= 0.001f);
                     position += this.transform.position;
                     var go = _tilePool.Spawn(position, Quaternion.identity);
                     var spriteRenderer = go.GetComponent<SpriteRenderer>();
@@ -172,8 +172,8 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
                 continue;
             var obj = item.object_[_indexObj];
             // Zero-width objects, which are tile objects, are shifted down by 64 pixels.
-            float hh = obj.width > 0 ? (_maxHeight - obj.y) / 100f : (_maxHeight - (obj.y - 64)) / 100f;
-            var position = new Vector3(obj.x / 100f, hh, _baseZ -= 0.001f);
+            float y = obj.width > 0 ? (_maxHeight - obj.y) / 100f : (_maxHeight - (obj.y - 64)) / 100f;
+            var position = new Vector3(obj.x / 100f, y, _baseZ -= 0.001f);
             position += this.transform.position;
             if(item.name == "roleObjectLayer")
             {
@@ -190,8 +190,8 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
 					}
 					// Tiles with a tarp type use the tarp pool; the others use the role pool.
 					go = tileData.TarpType > 0 ? _tarpPool.Spawn(position, Quaternion.identity) : _rolePool.Spawn(position, Quaternion.identity);
-                    var tileParse = go.GetComponent<TileInfo>();
-                    tileParse.Load(tileData);
+                    var tileInfo = go.GetComponent<TileInfo>();
+                    tileInfo.Load(tileData);
                 }
                 else
                 {
