@@ -38,13 +38,13 @@ public class AvatarPetViewModel : AvatarPetViewModelBase
 
     public virtual UserInfoViewModel ParentUserInfo
     {
-        get { return _ParentUserInfo as UserInfoViewModel; }
+        get { return _ParentUserInfo; }
         set { _ParentUserInfo = value;}
     }
 
     public virtual PopupEndGameViewModel ParentPopupEndGame
     {
-        get { return _ParentPopupEndGame as PopupEndGameViewModel; }
+        get { return _ParentPopupEndGame; }
         set { _ParentPopupEndGame = value;}
     }
 

@@ -102,9 +102,8 @@ public class ItemCharacterController : ItemCharacterControllerBase
         }
         else
         {
-            var datas = StCharacterDetailTable.Data;
             // Clears every selection first so that exactly one character ends up selected.
-            foreach (var kvp in datas)
+            foreach (var kvp in StCharacterDetailTable.Data)
             {
                 kvp.Value.Selected = false;
             }

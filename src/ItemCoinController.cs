@@ -45,7 +45,7 @@ public class ItemCoinController : ItemCoinControllerBase
             var p = PopupAskingView.Instance ;
             p.EventOk = OnClickOkBuyDiamond;
             p.PopupAsking.Title = "Note";
-            p.PopupAsking.Text = string.Format("Insufficient Diamonds. Buy some now!");
+            p.PopupAsking.Text = "Insufficient Diamonds. Buy some now!";
             p.Open();
         }
             

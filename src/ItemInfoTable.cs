@@ -53,10 +53,10 @@ public class ItemInfoTable
 	public ItemInfo Get(int key)
 	{
 		if (_Data == null) return null;
-		ItemInfo json = new ItemInfo();
-		if (_Data.TryGetValue(key,out json))
+		ItemInfo info;
+		if (_Data.TryGetValue(key,out info))
 		{
-			return json;
+			return info;
 		}
 		return null;
 	}

@@ -56,8 +56,7 @@ public class ObjectPoolsInitializers : MonoBehaviour
     public ObjectPool GetPool(GameObject poolGameObject, int poolSize)
 	{
         // The per-object callback does nothing.
-        var pool = new ObjectPool(poolGameObject, poolSize, delegate (GameObject go) {});
-        return pool;
+        return new ObjectPool(poolGameObject, poolSize, delegate (GameObject go) {});
 	}
 
 

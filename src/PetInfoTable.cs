@@ -48,10 +48,10 @@ public class PetInfoTable
 	public PetInfo Get(int key)
 	{
 		if (Data == null) return null;
-		PetInfo json = new PetInfo();
-		if (Data.TryGetValue(key,out json))
+		PetInfo info;
+		if (Data.TryGetValue(key,out info))
 		{
-			return json;
+			return info;
 		}
 		return null;
 	}

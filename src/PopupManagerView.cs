@@ -39,8 +39,7 @@ public class PopupManagerView : PopupManagerViewViewBase
 		// wait; one that opens nothing new (already open or not registered) lets the next go at once.
 		while (!value && _queueWaiting.Count > 0 && !PopupManager.Lock)
 		{
-			PopupType item = _queueWaiting.Dequeue();
-			Open(item);
+			Open(_queueWaiting.Dequeue());
 		}
 	}
 	/// <summary>
@@ -186,8 +185,7 @@ public class PopupManagerView : PopupManagerViewViewBase
 
 		while (tempStack.Count > 0)
 		{
-			PopupView poped = tempStack.Pop();
-			_stackPopup.Push(poped);
+			_stackPopup.Push(tempStack.Pop());
 		}
 	}
 	/// <summary>

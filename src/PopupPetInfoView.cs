@@ -84,7 +84,7 @@ public class PopupPetInfoView : PopupPetInfoViewViewBase
         var sprite = PetLoader.Instance.Get(data.icon);
         // Keeps the on-screen scale of the old sprite: a 200-wide rect showing a 100-wide sprite
         // gives 2, so a 60x80 sprite becomes 120x160.
-        float scale = _ImagePet.rectTransform.GetWidth() / (float)_ImagePet.sprite.rect.width;
+        float scale = _ImagePet.rectTransform.GetWidth() / _ImagePet.sprite.rect.width;
         _ImagePet.rectTransform.SetWidth(sprite.rect.width * scale);
         _ImagePet.rectTransform.SetHeight(sprite.rect.height * scale);
         _ImagePet.sprite = sprite;

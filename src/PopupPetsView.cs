@@ -138,7 +138,7 @@ public class PopupPetsView : PopupPetsViewViewBase
             var popupAsking = PopupAskingView.Instance;
             popupAsking.EventOk = OnClickOkBuySome;
             popupAsking.PopupAsking.Title = "Note";
-            popupAsking.PopupAsking.Text = string.Format("Insufficient Coins. Buy some now!");
+            popupAsking.PopupAsking.Text = "Insufficient Coins. Buy some now!";
             popupAsking.Open();
         }
     }

@@ -34,9 +34,8 @@ public class ResourceLoader
 
 		// Path is prefixed with no separator added. A missing asset is cached as null and returned
 		// from the cache on later calls.
-		var spr = Resources.Load<Sprite>(Path + type);
-		val = spr;
-		MapSprite.Add(type, spr);
+		val = Resources.Load<Sprite>(Path + type);
+		MapSprite.Add(type, val);
 
 		return val;
 	}

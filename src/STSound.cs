@@ -220,7 +220,7 @@ public class STSound : MonoBehaviour
 					_instance.MuteSfx = !StUserSettingsTable.Data.Sfx;
 					// Without this, the music source would be destroyed on a scene change and the
 					// music would stop.
-					DontDestroyOnLoad(go.gameObject);
+					DontDestroyOnLoad(go);
 
 				}
 
@@ -1069,8 +1069,7 @@ public class STSound : MonoBehaviour
 	/// </summary>
 	public void PlayList_bgm__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
 	{
-		int _index = UnityEngine.Random.Range(0, bgm_legnth);
-		PlayList_bgm(_index, time);
+		PlayList_bgm(UnityEngine.Random.Range(0, bgm_legnth), time);
 
 
 
@@ -1122,8 +1121,7 @@ public class STSound : MonoBehaviour
 	public void PlayList_coin__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
 	{
 		// Gives 0 to 5 because the upper bound is excluded.
-		int _index = UnityEngine.Random.Range(0, coin_legnth);
-		PlayList_coin(_index, time);
+		PlayList_coin(UnityEngine.Random.Range(0, coin_legnth), time);
 	}
 
 	/// <summary>

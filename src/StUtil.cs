@@ -8,9 +8,9 @@ public class StUtil
     /// <summary>
     /// Static fields are set once, when the class is first used.
     /// </summary>
-    public static string TdeviceIdUnique = SystemInfo.deviceUniqueIdentifier;
+    public static string DeviceIdUnique = SystemInfo.deviceUniqueIdentifier;
     public static string BundleId = "example.aacircle";
-    public static string LinkGame = string.Format("http://games.example/php/click.php?id=103");
+    public static string LinkGame = "http://games.example/php/click.php?id=103";
     /// <summary>
     /// Click To Link Rate
     /// </summary>

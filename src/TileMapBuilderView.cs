@@ -106,8 +106,7 @@ public class TileMapBuilderView : TileMapBuilderViewViewBase
 			// and Substring throw.
 			name = name.Substring(0, name.IndexOf('.'));
             int firstGid = item.firstgid;
-            var spriteLoader = MapSpriteLoader.Instance;
-            int numMaxTile = spriteLoader.LoadMisc(name);
+            int numMaxTile = MapSpriteLoader.Instance.LoadMisc(name);
             for (int i = 0; i < numMaxTile; ++i)
             {
                 int id = firstGid + i;
