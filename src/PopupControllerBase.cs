@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Has no CreateEmpty override, unlike most controllers in this set.
+/// Has no CreateEmpty override, unlike most other controllers.
 /// </summary>
 public abstract class PopupControllerBase : Controller
 {

@@ -39,7 +39,7 @@ public class PopupEndGameController : PopupEndGameControllerBase
 		tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
 		// Apply uploads the pixels before the texture is shared.
 		tex.Apply();    
-		UM_ShareUtility.ShareMedia ("Play with me!", string.Format("Anime Run 2, play with me: {0}", "http://games.example/php/click.php?id=103"),tex);
+		UM_ShareUtility.ShareMedia ("Play with me!", string.Format("Anime Run 2, play with me: {0}", StUtil.LinkGame),tex);
 		Object.Destroy(tex);
 	}
 }
