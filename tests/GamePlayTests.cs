@@ -4,8 +4,8 @@ using Xunit;
 using static MenuScreen;
 using static RunScreen;
 
-/// <summary>One test a gameplay job (JOBS.md 28–46), each from an empty store through MainMenu.ExecutePlay and the scene the host
-/// builds. 44 (pause) has none: the runner keeps running while paused; its transitions are in the rule tests.</summary>
+/// <summary>One test a gameplay job, each from an empty store through MainMenu.ExecutePlay and the scene the host
+/// builds. Pausing has none: the runner keeps running while paused; its transitions are in the rule tests.</summary>
 public class GamePlayJobTests
 {
     [Fact] // 30, 31

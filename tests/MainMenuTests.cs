@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static MenuScreen;
 
-/// <summary>One test a main-menu job (JOBS.md B and C), each through the scene as the host builds it.</summary>
+/// <summary>One test a main-menu job, each through the scene as the host builds it.</summary>
 public class MainMenuJobTests
 {
     [Fact] // 1
