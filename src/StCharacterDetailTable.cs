@@ -120,9 +120,9 @@ public class StCharacterDetailTable
         
         var index = 0;
         // Characters are saved as an array in dictionary order.
-        foreach (var entry in Data)
+        foreach (var pair in Data)
         {
-            node["Data"][index++] = entry.Value.Serialize();
+            node["Data"][index++] = pair.Value.Serialize();
         }
 
         return node.SaveToBase64();
@@ -158,7 +158,7 @@ public class StCharacterDetailTable
     public int CharacterSelected
     {
         // Returns the first selected character's id, or 0 when none is selected.
-        get { return Data.Where(entry => entry.Value.Selected).Select(entry => entry.Value.Id).FirstOrDefault(); }
+        get { return Data.Where(pair => pair.Value.Selected).Select(pair => pair.Value.Id).FirstOrDefault(); }
     }
 
     public StCharacterDetail Get(int id)
